@@ -146,6 +146,7 @@ namespace AlroVia
                 BackgroundWorker _work = new BackgroundWorker();
                 _work.DoWork += new DoWorkEventHandler(exportContacts_pst_Format);
                 _work.RunWorkerAsync();
+                cancel_btn.Text = "Stop";
             }
             else
             {
@@ -705,19 +706,21 @@ namespace AlroVia
                 {
                     progressBar1.Invoke((MethodInvoker)delegate
                     {
-                        // Opens the destination folder in the shell when the export completes.
-                        Process.Start(DestinationPath);
                         progressBar1.Value = 0;
                         start_btn.Text = "Start";
+                        cancel_btn.Text = "Cancel";
                         label1.Text = "Completed";
+                        // Opens the destination folder in the shell when the export completes.
+                        Process.Start(DestinationPath);
                     });
                 }
                 else
                 {
-                    Process.Start(DestinationPath);
                     progressBar1.Value = 0;
                     start_btn.Text = "Start";
+                    cancel_btn.Text = "Cancel";
                     label1.Text = "Completed";
+                    Process.Start(DestinationPath);
                 }
             }
         }
@@ -813,6 +816,7 @@ namespace AlroVia
                         // turned it off.
                         start_btn.Enabled = true;
                         start_btn.Text = "Start";
+                        cancel_btn.Text = "Cancel";
                         label1.Text = "Completed";
                     });
                 }
@@ -821,6 +825,7 @@ namespace AlroVia
                     progressBar1.Value = 0;
                     start_btn.Enabled = true;
                     start_btn.Text = "Start";
+                    cancel_btn.Text = "Cancel";
                     label1.Text = "Completed";
                 }
             }
@@ -1249,14 +1254,14 @@ namespace AlroVia
             IsCredVerified = false;
             try
             {
-                // Office 365 always uses the fixed service address, and the domain field is
-                // ignored. Verification passes if the mailbox's folders can be listed with the
+                // Office 365 always uses the service address of the Office365Url setting, and the
+                // domain field is ignored. Verification passes if the mailbox's folders can be listed with the
                 // given login.
                 if (ExchangeType == "Office365")
                 {
                     service = new ExchangeService();
                     service.Credentials = new WebCredentials(email, pass);
-                    service.Url = new System.Uri("https://mail.example/EWS/Exchange.asmx");
+                    service.Url = new System.Uri(System.Configuration.ConfigurationManager.AppSettings["Office365Url"]);
                     Mailbox CurrentMB;
                     CurrentMB = new Mailbox(email);
                     try
@@ -1403,6 +1408,7 @@ namespace AlroVia
                         BackgroundWorker _work = new BackgroundWorker();
                         _work.DoWork += new DoWorkEventHandler(exportContacts_Exchange);
                         _work.RunWorkerAsync();
+                        cancel_btn.Text = "Stop";
                     }
                     catch (System.Exception)
                     {
@@ -1451,6 +1457,7 @@ namespace AlroVia
                         BackgroundWorker _work = new BackgroundWorker();
                         _work.DoWork += new DoWorkEventHandler(exportContacts_Exchange);
                         _work.RunWorkerAsync();
+                        cancel_btn.Text = "Stop";
                     }
                     catch (System.Exception)
                     {
