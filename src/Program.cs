@@ -7,7 +7,7 @@ using Aspose.Email.Mapi;
 
 namespace AlroVia
 {
-    static class Program
+    public static class Program
     {
         /// -- Starts the export window for the vCard files found in the folder given (default: the current one)
         [STAThread]
