@@ -730,8 +730,8 @@ namespace AlroVia
             if (VCFFileList != null)
             {
                 List<string> foldersList = Folders(VCFFileList);
-                // Mailbox export runs only while the PST format choice is selected. With a vCard
-                // choice selected, nothing is sent and the form just reports completion.
+                // Picking a mailbox target sets the PST format choice, which a file format picked
+                // before it had replaced, so the mailbox export runs.
                 if (PstFormat == "PST")
                 {
                     ///--- Copying all contacts of each folder to the mailbox
@@ -850,6 +850,7 @@ namespace AlroVia
                 FilterPanel.Enabled = true;
                 start_btn.Enabled = false;
                 browse_btn.Enabled = false;
+                PstFormat = "PST";
             }
             else
             {
@@ -882,6 +883,7 @@ namespace AlroVia
                 FilterPanel.Enabled = true;
                 start_btn.Enabled = false;
                 browse_btn.Enabled = false;
+                PstFormat = "PST";
             }
             else
             {

@@ -25,14 +25,17 @@ def mailbox_path(user):
 
 
 def load(user):
+    """The account's mailbox, made (with its root and Inbox) and kept on first use."""
     if os.path.exists(mailbox_path(user)):
         with open(mailbox_path(user), encoding="utf-8") as f:
             return json.load(f)
     root = str(uuid.uuid4())
-    return {"folders": [
+    box = {"folders": [
         {"id": root, "parentId": None, "wellKnown": "msgfolderroot", "displayName": "Top of Information Store", "folderClass": "IPF.Note"},
         {"id": str(uuid.uuid4()), "parentId": root, "wellKnown": "inbox", "displayName": "Inbox", "folderClass": "IPF.Note"},
     ], "contacts": []}
+    save(user, box)
+    return box
 
 
 def save(user, box):
