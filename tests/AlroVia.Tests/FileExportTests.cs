@@ -46,7 +46,7 @@ public class FileExportTests
             Assert.Equal(new[] { "\\Contacts", "\\Contacts\\Friends" }, folders.Skip(1).Select(f => f.Substring(0, f.IndexOf('\r'))));
             Assert.Contains("STORE: Contacts", folders[0]);
             Assert.Equal(10, folders[1].Split(new[] { "BEGIN:VCARD" }, System.StringSplitOptions.None).Length - 1);
-            Assert.Contains("FN:Given Smith9", folders[1]);
+            Assert.Contains("FN:Zoë Smith9", folders[1]);
             Assert.DoesNotContain("Smith10", folders[1]);
             Assert.Equal(2, folders[2].Split(new[] { "BEGIN:VCARD" }, System.StringSplitOptions.None).Length - 1);
 
@@ -71,7 +71,8 @@ public class FileExportTests
             Assert.Equal(new[] { "0.vcf", "1.vcf" }, Directory.GetFiles(Path.Combine(dest, "Contacts", "Friends")).Select(Path.GetFileName).OrderBy(n => n));
             string card = File.ReadAllText(Path.Combine(dest, "Contacts", "Friends", "1.vcf"));
             Assert.Contains("VERSION:2.1", card);
-            Assert.Equal("jones1@example.com", Program.ReadVCFFiles(Path.Combine(dest, "Contacts")).Single(f => f.vcfFilePath.EndsWith(Path.Combine("Friends", "1.vcf"))).contactList.Single().ElectronicAddresses.Email1.EmailAddress);
+            Aspose.Email.Mapi.MapiContact jones = Program.ReadVCFFiles(Path.Combine(dest, "Contacts")).Single(f => f.vcfFilePath.EndsWith(Path.Combine("Friends", "1.vcf"))).contactList.Single();
+            Assert.Equal(new[] { "Zoë Jones1", "jones1@example.com" }, new[] { jones.NameInfo.DisplayName, jones.ElectronicAddresses.Email1.EmailAddress });
         }
         form.Close();
     }
@@ -86,7 +87,7 @@ public class FileExportTests
         {
             string[] cards = Cards(Path.Combine(dest, "import.vcf"));
             Assert.Equal(12, cards.Length);
-            Assert.Single(cards, c => c.Contains("FN:Given Jones1"));
+            Assert.Single(cards, c => c.Contains("Jones1;Zo=C3=AB;;;"));
             Assert.False(Directory.Exists(Path.Combine(dest, "Contacts")));
         }
         form.Close();
@@ -101,7 +102,7 @@ public class FileExportTests
             Assert.Equal(10, Directory.GetFiles(Path.Combine(dest, "Contacts")).Length);
             string card = File.ReadAllText(Path.Combine(dest, "Contacts", "Friends", "0.vcf"));
             Assert.Contains("VERSION:3.0", card);
-            Assert.Contains("N:Jones0;Given;;;", card);
+            Assert.Contains("N:Jones0;Zoë;;;", card);
         }
         form.Close();
     }

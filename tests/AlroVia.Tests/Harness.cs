@@ -29,7 +29,7 @@ static class Harness
         StringBuilder sb = new StringBuilder();
         for (int i = 0; i < count; i++)
         {
-            sb.Append("BEGIN:VCARD\r\nVERSION:2.1\r\nN:" + prefix + i + ";Given;;;\r\nFN:Given " + prefix + i + "\r\n")
+            sb.Append("BEGIN:VCARD\r\nVERSION:2.1\r\nN:" + prefix + i + ";Zoë;;;\r\nFN:Zoë " + prefix + i + "\r\n")
               .Append("EMAIL;INTERNET:" + prefix.ToLowerInvariant() + i + "@example.com\r\nTEL;CELL:+1 555 01" + i.ToString("00") + "\r\n")
               .Append("ADR;WORK:;;" + i + " Main St;Springfield;;12345;USA\r\nEND:VCARD\r\n");
         }

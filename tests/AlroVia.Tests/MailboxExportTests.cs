@@ -53,9 +53,11 @@ public class MailboxExportTests
         Harness.Click(form, "eftp_btn");
     }
 
-    private void AssertExported(ExportOptions form, string account)
+    /// <summary>Both folders found or made once, and each export's trial cut of contacts saved in them.</summary>
+    private void AssertExported(ExportOptions form, string account, int exports)
     {
         Assert.Equal("Verified", Harness.Get<Label>(form, "Verify_Lb").Text);
+        Assert.Equal("Stop", Harness.Get<Button>(form, "cancel_btn").Text);
         Assert.True(Harness.WaitFor(() => Harness.Get<Button>(form, "cancel_btn").Text == "Cancel"));
         Assert.Equal("Completed", Harness.Get<Label>(form, "label1").Text);
         Dictionary<string, object> box = Mailbox(account);
@@ -64,14 +66,14 @@ public class MailboxExportTests
         Dictionary<string, object> friends = Child(box, team["id"], "Friends");
         Assert.Equal("IPF.Contact", friends["folderClass"]);
         List<Dictionary<string, object>> saved = Items(box, "contacts").Where(c => Equals(c["parentId"], team["id"])).ToList();
-        Assert.Equal(10, saved.Count);
-        Dictionary<string, object> smith = saved.Single(c => (string)c["Surname"] == "Smith3");
-        Assert.Equal(new[] { "Given Smith3", "Given" }, new[] { smith["DisplayName"], smith["GivenName"] });
+        Assert.Equal(10 * exports, saved.Count);
+        Dictionary<string, object> smith = saved.First(c => (string)c["Surname"] == "Smith3");
+        Assert.Equal(new[] { "Zoë Smith3", "Zoë" }, new[] { smith["DisplayName"], smith["GivenName"] });
         Assert.Equal("smith3@example.com", ((Dictionary<string, object>)((Dictionary<string, object>)smith["EmailAddresses"])["EmailAddress1"])["Address"]);
         Assert.Equal("+1 555 0103", ((Dictionary<string, object>)smith["PhoneNumbers"])["MobilePhone"]);
         Dictionary<string, object> work = (Dictionary<string, object>)((Dictionary<string, object>)smith["PhysicalAddresses"])["Business"];
         Assert.Equal(new[] { "3 Main St", "Springfield", "12345", "USA" }, new[] { work["Street"], work["City"], work["PostalCode"], work["CountryOrRegion"] });
-        Assert.Equal(2, Items(box, "contacts").Count(c => Equals(c["parentId"], friends["id"])));
+        Assert.Equal(2 * exports, Items(box, "contacts").Count(c => Equals(c["parentId"], friends["id"])));
     }
 
     [Fact]
@@ -81,14 +83,14 @@ public class MailboxExportTests
         using (MessageBoxes boxes = new MessageBoxes())
         {
             Verify(form, "GSTP_Radio", Office, OfficePassword);
-            AssertExported(form, Office);
+            AssertExported(form, Office, 1);
             Assert.Empty(boxes.Texts);
         }
         form.Close();
     }
 
     [Fact]
-    public void OnPremisesSavesToTheServerNamedAfterAFileFormatWasPicked()
+    public void OnPremisesSavesToTheServerNamedAfterAFileFormatWasPickedAndFindsItsFoldersAgain()
     {
         ExportOptions form = Harness.Open(source);
         using (new MessageBoxes())
@@ -98,7 +100,9 @@ public class MailboxExportTests
             Harness.Get<TextBox>(form, "Domain_TB").Text = "localhost:8443";
             Harness.Get<ComboBox>(form, "ExChangeBox").SelectedItem = "Exchange 2013";
             Verify(form, "EFTP_Radio", OnPrem, OnPremPassword);
-            AssertExported(form, OnPrem);
+            AssertExported(form, OnPrem, 1);
+            Harness.Click(form, "eftp_btn");
+            AssertExported(form, OnPrem, 2);
         }
         form.Close();
     }
