@@ -730,8 +730,8 @@ namespace AlroVia
             if (VCFFileList != null)
             {
                 List<string> foldersList = Folders(VCFFileList);
-                // Picking a mailbox target sets the PST format choice, which a file format picked
-                // before it had replaced, so the mailbox export runs.
+                // Picking a mailbox target sets PstFormat back to "PST", so a file format picked
+                // before it does not stop the mailbox export.
                 if (PstFormat == "PST")
                 {
                     ///--- Copying all contacts of each folder to the mailbox
@@ -1256,8 +1256,8 @@ namespace AlroVia
             IsCredVerified = false;
             try
             {
-                // Office 365 always uses the service address of the Office365Url setting, and the
-                // domain field is ignored. Verification passes if the mailbox's folders can be listed with the
+                // Office 365 always uses the address set as Office365Url, and the domain field is
+                // ignored. Verification passes if the mailbox's folders can be listed with the
                 // given login.
                 if (ExchangeType == "Office365")
                 {
