@@ -23,12 +23,12 @@ public class MailboxExportTests
         Harness.WriteContacts(source, "Friends", 2, "Jones");
     }
 
-    /// <summary>The mailbox as the stand-in server keeps it: folders and contacts.</summary>
     private static string MailboxFile(string account)
     {
         return Path.Combine(Environment.GetEnvironmentVariable("EWS_DATA"), account + ".json");
     }
 
+    /// <summary>The mailbox as the stand-in server keeps it: folders and contacts.</summary>
     private static Dictionary<string, object> Mailbox(string account)
     {
         return new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(File.ReadAllText(MailboxFile(account)));
