@@ -297,31 +297,29 @@ namespace Aspose.Email.Mapi
         /// <summary>Joins folded lines, and quoted-printable lines that end in a soft break.</summary>
         private static IEnumerable<string> Unfold(string text)
         {
-            StringBuilder current = null;
+            string current = null;
             foreach (string raw in text.Replace("\r\n", "\n").Split('\n'))
             {
-                bool softBreak = current != null && current.ToString().ToUpperInvariant().Contains("QUOTED-PRINTABLE") && current.ToString().EndsWith("=");
-                if (current != null && softBreak)
+                if (current != null && current.EndsWith("=") && current.ToUpperInvariant().Contains("QUOTED-PRINTABLE"))
                 {
-                    current.Length--;
-                    current.Append(raw);
+                    current = current.Substring(0, current.Length - 1) + raw;
                 }
                 else if (current != null && (raw.StartsWith(" ") || raw.StartsWith("\t")))
                 {
-                    current.Append(raw.Substring(1));
+                    current += raw.Substring(1);
                 }
                 else
                 {
                     if (current != null)
                     {
-                        yield return current.ToString();
+                        yield return current;
                     }
-                    current = new StringBuilder(raw);
+                    current = raw;
                 }
             }
             if (current != null)
             {
-                yield return current.ToString();
+                yield return current;
             }
         }
 
