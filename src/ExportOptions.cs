@@ -146,6 +146,8 @@ namespace AlroVia
                 BackgroundWorker _work = new BackgroundWorker();
                 _work.DoWork += new DoWorkEventHandler(exportContacts_pst_Format);
                 _work.RunWorkerAsync();
+                // Start stays off while the export runs, so a second press starts no second worker.
+                start_btn.Enabled = false;
                 cancel_btn.Text = "Stop";
             }
             else
@@ -707,6 +709,7 @@ namespace AlroVia
                     progressBar1.Invoke((MethodInvoker)delegate
                     {
                         progressBar1.Value = 0;
+                        start_btn.Enabled = true;
                         start_btn.Text = "Start";
                         cancel_btn.Text = "Cancel";
                         label1.Text = "Completed";
@@ -717,6 +720,7 @@ namespace AlroVia
                 else
                 {
                     progressBar1.Value = 0;
+                    start_btn.Enabled = true;
                     start_btn.Text = "Start";
                     cancel_btn.Text = "Cancel";
                     label1.Text = "Completed";
@@ -815,6 +819,7 @@ namespace AlroVia
                         // The start button is turned back on here because picking a mailbox target
                         // turned it off.
                         start_btn.Enabled = true;
+                        eftp_btn.Enabled = true;
                         start_btn.Text = "Start";
                         cancel_btn.Text = "Cancel";
                         label1.Text = "Completed";
@@ -824,6 +829,7 @@ namespace AlroVia
                 {
                     progressBar1.Value = 0;
                     start_btn.Enabled = true;
+                    eftp_btn.Enabled = true;
                     start_btn.Text = "Start";
                     cancel_btn.Text = "Cancel";
                     label1.Text = "Completed";
@@ -1358,6 +1364,9 @@ namespace AlroVia
             IsCredVerified = false;
             errorThatoccured = "";
             System.Threading.Thread myCredVerThread = new System.Threading.Thread(new ThreadStart(WaitforExchangeCredVerification));
+            // Verify & Export stays off while the login is checked and, once it passes, until the
+            // export it starts is done, so a second press starts no second check or worker.
+            eftp_btn.Enabled = false;
             myCredVerThread.Start();
             // Pump the message loop while the verification thread runs so the form keeps
             // repainting. IsCredVerified is read only after this loop ends, once the thread has
@@ -1367,6 +1376,7 @@ namespace AlroVia
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
             }
+            eftp_btn.Enabled = !IsCredVerified;
         }
         #endregion
 

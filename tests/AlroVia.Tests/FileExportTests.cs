@@ -22,6 +22,8 @@ public class FileExportTests
         Harness.Browse(form, dest);
         Harness.Check(form, radio);
         Harness.Click(form, "start_btn");
+        // A second press while the export runs starts nothing.
+        Harness.Click(form, "start_btn");
         Assert.Equal("Stop", Harness.Get<Button>(form, "cancel_btn").Text);
         Assert.True(Harness.WaitFor(() => Harness.Get<Button>(form, "cancel_btn").Text == "Cancel"));
         Assert.Equal("Completed", Harness.Get<Label>(form, "label1").Text);

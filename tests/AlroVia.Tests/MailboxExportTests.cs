@@ -83,6 +83,8 @@ public class MailboxExportTests
         using (MessageBoxes boxes = new MessageBoxes())
         {
             Verify(form, "GSTP_Radio", Office, OfficePassword);
+            // A second press while the export runs starts nothing.
+            Harness.Click(form, "eftp_btn");
             AssertExported(form, Office, 1);
             Assert.Empty(boxes.Texts);
         }
