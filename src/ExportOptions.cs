@@ -145,6 +145,17 @@ namespace AlroVia
                 }
                 BackgroundWorker _work = new BackgroundWorker();
                 _work.DoWork += new DoWorkEventHandler(exportContacts_pst_Format);
+                // An export that throws before its completion steps is reported, and the form is
+                // made ready for another try.
+                _work.RunWorkerCompleted += (worker, result) =>
+                {
+                    if (result.Error != null && cancel_btn.Text == "Stop")
+                    {
+                        MessageBox.Show(result.Error.Message, pd.pd_title);
+                        start_btn.Enabled = true;
+                        cancel_btn.Text = "Cancel";
+                    }
+                };
                 _work.RunWorkerAsync();
                 // Start stays off while the export runs, so a second press starts no second worker.
                 start_btn.Enabled = false;

@@ -124,6 +124,24 @@ public class FileExportTests
     }
 
     [Fact]
+    public void AStoreThatCannotBeMadeIsReportedAndStartWorksAgain()
+    {
+        ExportOptions form = Harness.Open(source);
+        using (MessageBoxes boxes = new MessageBoxes())
+        {
+            Harness.Browse(form, dest);
+            Directory.Delete(dest);
+            Harness.Click(form, "start_btn");
+            Assert.True(Harness.WaitFor(() => Harness.Get<Button>(form, "cancel_btn").Text == "Cancel"));
+            Assert.Equal(2, boxes.Texts.Count);
+            Assert.Contains("Contacts.pst", boxes.Texts[1]);
+            Assert.True(Harness.Get<Button>(form, "start_btn").Enabled);
+            Assert.Equal("Status: Ready", Harness.Get<Label>(form, "label1").Text);
+        }
+        form.Close();
+    }
+
+    [Fact]
     public void StopClosesTheWindowOnceTheRunningExportEnds()
     {
         ExportOptions form = Harness.Open(source);
