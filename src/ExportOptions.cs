@@ -1211,12 +1211,13 @@ namespace AlroVia
                 catch { }
                 try
                 {
-                    // A contact that fails to save is dropped without a message, and the export
-                    // continues with the next one.
+                    // A contact the mailbox refuses is reported, and the export continues with the
+                    // next one.
                     contact.Save(folderId);
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
             catch (System.Exception ex)
