@@ -649,11 +649,9 @@ namespace AlroVia
                                 {
                                     source = tempPath + @"\vcard";
                                     // Names in the merge folder join the running total j and the
-                                    // per-folder index i as text, with nothing between them. For
-                                    // example, j=12 and i=3 give "123.vcf". Two different pairs
-                                    // can give the same name: j=1, i=23 and j=12, i=3 both give
-                                    // "123.vcf".
-                                    destinationVCF = source + @"\" + j.ToString() + i.ToString() + ".vcf";
+                                    // per-folder index i with "_" between them, so no two pairs
+                                    // give the same name.
+                                    destinationVCF = source + @"\" + j.ToString() + "_" + i.ToString() + ".vcf";
                                 }
                                 else
                                 {
