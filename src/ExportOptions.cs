@@ -118,10 +118,7 @@ namespace AlroVia
         {
             if (!string.IsNullOrEmpty(dateTimeInString))
             {
-                // Dashes are removed before parsing. Null or empty input gives the current time
-                // instead of an exception.
-                dateTimeInString = dateTimeInString.Replace("-", "");
-
+                // Null or empty input gives the current time instead of an exception.
                 mydtfi.LongTimePattern = dtformat;
                 return DateTime.Parse(dateTimeInString);
             }
@@ -394,8 +391,9 @@ namespace AlroVia
         {
             string[] filePaths = System.IO.Directory.GetFiles(inputFolder, inputPattern);
             Console.WriteLine(@"Copying {0} files...", filePaths.Length);
-            // The merged file is opened once and closed after every part is written.
-            using (System.IO.StreamWriter w = System.IO.File.AppendText(fileExtention))
+            // The merged file is made anew, replacing one from an earlier export, and closed after
+            // every part is written.
+            using (System.IO.StreamWriter w = System.IO.File.CreateText(fileExtention))
             {
                 foreach (string inputFilePath in filePaths)
                 {
@@ -1099,9 +1097,8 @@ namespace AlroVia
                     value = mapiContact.PhysicalAddresses.HomeAddress.Country;
                     if (!string.IsNullOrEmpty(value)) { homeAddress.CountryOrRegion = value; }
                     value = mapiContact.PhysicalAddresses.HomeAddress.CountryCode;
-                    // A country code is appended to the country text with no separator. For
-                    // example, "Spain" and "ES" give "SpainES".
-                    if (!string.IsNullOrEmpty(value)) { homeAddress.CountryOrRegion += value; }
+                    // The country code stands in for the country only when no country is set.
+                    if (!string.IsNullOrEmpty(value)) { homeAddress.CountryOrRegion = homeAddress.CountryOrRegion ?? value; }
                     value = mapiContact.PhysicalAddresses.HomeAddress.PostalCode;
                     if (!string.IsNullOrEmpty(value)) { homeAddress.PostalCode = value; }
                     value = mapiContact.PhysicalAddresses.HomeAddress.StateOrProvince;

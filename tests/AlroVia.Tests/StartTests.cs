@@ -48,7 +48,7 @@ public class StartTests
     }
 
     [Fact]
-    public void DateTextIsParsedAfterItsDashesGoAndEmptyTextIsNow()
+    public void DateTextIsParsedAndEmptyTextIsNow()
     {
         ExportOptions form = new ExportOptions();
         Assert.Equal(new DateTime(2026, 12, 14, 10, 30, 0), form.convertStringToDateTime("14-Dec-2026 10:30"));
