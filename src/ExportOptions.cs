@@ -25,7 +25,7 @@ namespace AlroVia
         bool stop;
         string PstFormat = "PST";
         string ExchangeType = "Office365";
-        //--[1] Variable to store the Exchange Credentials
+        //-- Variable to store the Exchange Credentials
         static ExchangeService service = new ExchangeService();
         string Email = "";
         string pass = "";
@@ -1263,7 +1263,6 @@ namespace AlroVia
         }
 
         ///This method will verify the Exchange Server Credentials
-        //--[1]
         private bool VerifyExchangeServerCredential(string email, string pass, string domain)
         {
             IsCredVerified = false;
@@ -1326,7 +1325,6 @@ namespace AlroVia
             return IsCredVerified;
         }
 
-        //--[2]
         private static ExchangeVersion ExchangeServVersion(string ExVer)
         {
             ExchangeVersion ExVERSION = ExchangeVersion.Exchange2007_SP1;
