@@ -1276,12 +1276,10 @@ namespace AlroVia
                     service = new ExchangeService();
                     service.Credentials = new WebCredentials(email, pass);
                     service.Url = new System.Uri(System.Configuration.ConfigurationManager.AppSettings["Office365Url"]);
-                    Mailbox CurrentMB;
-                    CurrentMB = new Mailbox(email);
                     try
                     {
                         FolderView fv = new FolderView(int.MaxValue);
-                        FindFoldersResults results = service.FindFolders(WellKnownFolderName.MsgFolderRoot, fv);
+                        service.FindFolders(WellKnownFolderName.MsgFolderRoot, fv);
                         IsCredVerified = true;
                     }
                     catch (System.Exception err)
@@ -1301,12 +1299,10 @@ namespace AlroVia
                     service.Credentials = new WebCredentials(email, pass);
                     // The on-premises address is built from the server name typed in the form.
                     service.Url = new System.Uri(@"https://" + domain + @"/Microsoft-Server-ActiveSync?BasicAuthToOnPremise=true&Cmd=ping");
-                    Mailbox CurrentMB;
-                    CurrentMB = new Mailbox(email);
                     try
                     {
                         FolderView fv = new FolderView(int.MaxValue);
-                        FindFoldersResults results = service.FindFolders(WellKnownFolderName.MsgFolderRoot, fv);
+                        service.FindFolders(WellKnownFolderName.MsgFolderRoot, fv);
                         IsCredVerified = true;
                     }
                     catch (System.Exception err)

@@ -82,13 +82,6 @@ namespace Microsoft.Exchange.WebServices.Data
         }
     }
 
-    public class Mailbox
-    {
-        public Mailbox(string smtpAddress)
-        {
-        }
-    }
-
     public class FolderView
     {
         internal readonly int PageSize;
