@@ -58,7 +58,7 @@ namespace AlroVia
             result = fd.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                DestinationPath = fd.SelectedPath.ToString();
+                DestinationPath = fd.SelectedPath;
                 if (DestinationPath != "")
                 {
                     textBox1.Text = DestinationPath;
@@ -351,7 +351,7 @@ namespace AlroVia
             try
             {
                 string[] varr = inputpath.Split(System.IO.Path.DirectorySeparatorChar);
-                FolderInfo myfolder = pst.RootFolder; ;
+                FolderInfo myfolder = pst.RootFolder;
                 foreach (string item in varr)
                 {
                     if (pst != null)
@@ -469,7 +469,7 @@ namespace AlroVia
                             CreateCorrectPSTPathFromMAPI(folderPath, "IPF.Contact");
                             // The second walk finds the levels the call above just created and
                             // returns the last one. That folder is where the contacts are added.
-                            pstFolderInfo = CreateCorrectPSTPathFromMAPI(folderPath.ToString());
+                            pstFolderInfo = CreateCorrectPSTPathFromMAPI(folderPath);
                             List<MapiContact> ItemCollection = GetContactsFromContactList(folderPath);
                             // This runs on the BackgroundWorker thread, so control updates are
                             // marshalled to the UI thread with Invoke.
