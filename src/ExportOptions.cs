@@ -940,7 +940,6 @@ namespace AlroVia
         /// -- Finds or creates the folder path in the mailbox below the message folder root
         private Folder CreateCorrectExchangePath(string inputpath, string FolderClass)
         {
-            Folder result;
             try
             {
                 string[] varr = inputpath.Split(System.IO.Path.DirectorySeparatorChar);
@@ -1007,30 +1006,26 @@ namespace AlroVia
                         }
                     }
                 }
-                result = myfolder;
+                return myfolder;
             }
             catch (System.Exception)
             {
                 // Any failure outside the per-level loop gives null instead of an exception.
-                result = null;
+                return null;
             }
-            return result;
         }
 
         private Folder GetExchangeFolder(string inputpath, string FolderClass)
         {
-            Folder folder = null;
             try
             {
-                folder = CreateCorrectExchangePath(inputpath, FolderClass);
-                return folder;
+                return CreateCorrectExchangePath(inputpath, FolderClass);
             }
             catch (System.Exception)
             {
                 // The Inbox is used only if the call above throws. Since it catches its own errors
                 // and returns null, this branch is reached only in rare cases.
-                folder = Folder.Bind(service, WellKnownFolderName.Inbox);
-                return folder;
+                return Folder.Bind(service, WellKnownFolderName.Inbox);
             }
         }
 
