@@ -387,13 +387,13 @@ namespace AlroVia
             return pstFolderInfo;
         }
 
-        private void CopyMessages(string inputFolder, string inputPattern, string fileExtention)
+        private void CopyMessages(string inputFolder, string inputPattern, string outputFilePath)
         {
             string[] filePaths = System.IO.Directory.GetFiles(inputFolder, inputPattern);
             Console.WriteLine(@"Copying {0} files...", filePaths.Length);
             // The merged file is made anew, replacing one from an earlier export, and closed after
             // every part is written.
-            using (System.IO.StreamWriter w = System.IO.File.CreateText(fileExtention))
+            using (System.IO.StreamWriter w = System.IO.File.CreateText(outputFilePath))
             {
                 foreach (string inputFilePath in filePaths)
                 {
@@ -602,8 +602,8 @@ namespace AlroVia
                         {
                             try
                             {
-                                System.IO.DirectoryInfo file = new System.IO.DirectoryInfo(source);
-                                foreach (System.IO.FileInfo drfiles in file.GetFiles())
+                                System.IO.DirectoryInfo directory = new System.IO.DirectoryInfo(source);
+                                foreach (System.IO.FileInfo drfiles in directory.GetFiles())
                                 {
                                     drfiles.Delete();
                                 }
